@@ -30,6 +30,11 @@ namespace SMS_Utility
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SMS_Utility.frmMain));
+            System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("COM1");
+            System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("COM2");
+            System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("System", new System.Windows.Forms.TreeNode[] {
+            treeNode1,
+            treeNode2});
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -285,8 +290,14 @@ namespace SMS_Utility
             this.tvSysPara.BackColor = System.Drawing.SystemColors.Window;
             resources.ApplyResources(this.tvSysPara, "tvSysPara");
             this.tvSysPara.Name = "tvSysPara";
+            treeNode1.Name = "COM1";
+            treeNode1.Text = "COM1";
+            treeNode2.Name = "COM2";
+            treeNode2.Text = "COM2";
+            treeNode3.Name = "System";
+            treeNode3.Text = "System";
             this.tvSysPara.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
-            ((System.Windows.Forms.TreeNode)(resources.GetObject("tvSysPara.Nodes")))});
+            treeNode3});
             this.tvSysPara.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvSysPara_AfterSelect);
             // 
             // DataGridView1
