@@ -665,6 +665,7 @@ namespace SMS_Utility
             }
 
             // Reselecting the first node redraws the grid with the values just uploaded.
+            tvSysPara.SelectedNode = null;
             tvSysPara.SelectedNode = tvSysPara.Nodes[0];
             tvSysPara.ExpandAll();
         }
@@ -717,9 +718,6 @@ namespace SMS_Utility
                 // data2Ram.
                 DataGridView1.Rows.Add("Device ID", sysData.id.ToString(), "Unique ID for device, and it will be display as '127.0.20.id' in VxServer","@DEVICEID");
                 DataGridView1.Rows.Add("Alias", sysData.alias, "Max. length=8", "@ALIAS");
-
-                // Edits to these two rows pass checkData, but data2Ram has no case for their keys,
-                // so the grid edit does not reach sysData until makeCmdList reads the grid.
                 DataGridView1.Rows.Add("Time Interval", sysData.timeInterval, "1~5000 ms, default=50", "@TIMEINTERVAL");
                 DataGridView1.Rows.Add("Data Length", sysData.uartDataMax, "10~1000 bytes, default=1000", "@UARTDATAMAX");
                 return;
@@ -1112,6 +1110,7 @@ namespace SMS_Utility
         private void prjNew_Click(object sender, EventArgs e)
         {
             DefaultData();
+            tvSysPara.SelectedNode = null;
             tvSysPara.SelectedNode = tvSysPara.Nodes[0];
             tvSysPara.ExpandAll();
         }
@@ -1192,9 +1191,6 @@ namespace SMS_Utility
 
                 CurrentPrjName = ofdOpenPrj.FileName.Substring(ofdOpenPrj.FileName.LastIndexOf("\\") + 1);
                 CurrentPrjPath = ofdOpenPrj.FileName.Substring(0, ofdOpenPrj.FileName.LastIndexOf("\\") + 1);
-
-                tvSysPara.SelectedNode = tvSysPara.Nodes[0];
-                tvSysPara.ExpandAll();
             }
             else
             {
@@ -1214,12 +1210,14 @@ namespace SMS_Utility
                     ret = false;
                     continue;
                 }
-                // data2Ram has no case for @TIMEINTERVAL or @UARTDATAMAX, so those values from the
-                // file never reach sysData.
                 data2Ram(key, data);
             }
 
             sr.Close();
+
+            tvSysPara.SelectedNode = null;
+            tvSysPara.SelectedNode = tvSysPara.Nodes[0];
+            tvSysPara.ExpandAll();
 
             if (ret == true)
             {
@@ -1272,6 +1270,16 @@ namespace SMS_Utility
             if (strKey == "@ALIAS")
             {
                 sysData.alias = strData;
+                return;
+            }
+            if (strKey == "@TIMEINTERVAL")
+            {
+                sysData.timeInterval = strData;
+                return;
+            }
+            if (strKey == "@UARTDATAMAX")
+            {
+                sysData.uartDataMax = strData;
                 return;
             }
         }
