@@ -788,7 +788,9 @@ namespace SMS_Utility
             catch (TimeoutException)
             {
                 // Partial reply bytes are drained, so they cannot prefix the next command's reply.
-                Res = serialPort1.ReadExisting();
+                // Mono's ReadExisting waits and throws again when nothing is buffered.
+                if (serialPort1.BytesToRead > 0)
+                    Res = serialPort1.ReadExisting();
                 txtDebug.Text += "\r\n---- receive timeout!!!! ----\r\n";
                 return null;
             }
