@@ -9,9 +9,9 @@ args=()
 while [ $# -gt 0 ] && [ "$1" != "--" ]; do args+=("$1"); shift; done
 shift
 [ -f "$stubs/ptyserial.so" ] || gcc -shared -fPIC -o "$stubs/ptyserial.so" "$stubs/ptyserial.c" -ldl || exit 1
-socat PTY,link=/dev/ttyUSB0,rawer EXEC:"mono $stubs/DeviceStub/bin/Debug/net48/DeviceStub.exe ${args[*]:-}" &
+socat PTY,link=/dev/ttyUSB0,rawer EXEC:"mono $stubs/DeviceStub/bin/Debug/net48/DeviceStub.exe${args[*]:+ ${args[*]}}" &
 device=$!
-while [ ! -e /dev/ttyUSB0 ]; do sleep 0.1; done
+while [ ! -e /dev/ttyUSB0 ] && kill -0 $device 2>/dev/null; do sleep 0.1; done
 LD_PRELOAD="$stubs/ptyserial.so" "$@"
 status=$?
 kill $device
