@@ -47,9 +47,9 @@ namespace SMS_Utility.Tests
         }
 
         /// <summary>Runs a handler as its control does.</summary>
-        public void Click(string handler, string fileName = null, DialogResult answer = DialogResult.OK)
+        public void Click(string handler, string fileName = null)
         {
-            Answer(() => typeof(frmMain).GetMethod(handler, Private).Invoke(Form, new object[] { Form, EventArgs.Empty }), fileName, answer);
+            Answer(() => typeof(frmMain).GetMethod(handler, Private).Invoke(Form, new object[] { Form, EventArgs.Empty }), fileName);
         }
 
         /// <summary>Types text into the value cell of a row and leaves the cell.</summary>
@@ -61,7 +61,7 @@ namespace SMS_Utility.Tests
                 Grid.BeginEdit(true);
                 Grid.EditingControl.Text = text;
                 Grid.EndEdit();
-            }, null, DialogResult.OK);
+            }, null);
         }
 
         public void Connect(string port = "/dev/ttyUSB0")
@@ -71,10 +71,10 @@ namespace SMS_Utility.Tests
         }
 
         /// <summary>
-        /// Runs the action; each message box it opens is read and answered, and the project file
+        /// Runs the action; each message box it opens is read and answered OK, and the project file
         /// dialog gets fileName and its Open/Save button.
         /// </summary>
-        void Answer(Action action, string fileName, DialogResult answer)
+        void Answer(Action action, string fileName)
         {
             var answered = new HashSet<Form>();
             var timer = new Timer { Interval = 100 };
@@ -86,7 +86,7 @@ namespace SMS_Utility.Tests
                     if (text != null && answered.Add(open))
                     {
                         Messages.Add((string)text.GetValue(open));
-                        open.DialogResult = answer;
+                        open.DialogResult = DialogResult.OK;
                     }
                 }
                 FileDialog dialog = Get<FileDialog>("ofdOpenPrj");
