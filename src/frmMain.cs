@@ -456,7 +456,7 @@ namespace SMS_Utility
             String s;
             bool mResult = true;
  
-            tspMainProgress.Maximum = 100; ;
+            tspMainProgress.Maximum = 100;
             tspMainProgress.Value = 0;
             tspMainProgress.Visible = true;
 
@@ -704,7 +704,7 @@ namespace SMS_Utility
         /// </summary>
         private void tvSysPara_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            int i, j,k,m;
+            int i, j;
             if (tvSysPara.SelectedNode == null) return;
 
             DataGridView1.Rows.Clear();
@@ -1260,7 +1260,7 @@ namespace SMS_Utility
             if (strKey == "@VIP")
             {
                 sysData.virtualIP = strData;
-                sysData.id = Convert.ToInt32(strData.Split('.')[3].ToString());
+                sysData.id = Convert.ToInt32(strData.Split('.')[3]);
                 return;
             }
             if (strKey == "@DEVICEID")
