@@ -193,7 +193,7 @@ namespace SMS_Utility
                     serialPort1.Parity   = Parity.Even;
                     serialPort1.StopBits = StopBits.One;
                     serialPort1.DataBits = 7;
-                    serialPort1.ReadTimeout = 3000;
+                    serialPort1.ReadTimeout = stdTimeout;
                     serialPort1.NewLine = "\r";
 
                     // An empty selection makes PortName throw, and the catch below reports it as a
